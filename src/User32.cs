@@ -20,7 +20,7 @@ namespace SpriteTracerRebirth
 		
 		
 		[DllImport("user32.dll", CallingConvention=CallingConvention.StdCall)]
-		public static extern int GetWindowRect(int hWnd, ref User32.RECT rect);
+		public static extern int GetWindowRect(int hWnd, ref RECT rect);
 		
 		/// <summary>
 		/// Field order must stay left, top, right, bottom, because the native call fills this
